@@ -135,7 +135,8 @@ public class MainScreenManager : GUIItemsManager
 	//if the ads are needed to be removed
 	void AdsRemoveBottonDisplayStatus()
 	{
-		_goRemoveAdsBtn.SetActive(false);
+		if(DataHandler.GetAdsDisplayStatus() == 1)
+			_goRemoveAdsBtn.SetActive(false);
 	}
 	
 	//display ads

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//Played when its screen enters.
+public class MenuItemEntryAnim : MenuItemAnim 
+{
+}

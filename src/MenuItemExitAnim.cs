@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//Played when its screen exits.
+public class MenuItemExitAnim : MenuItemAnim 
+{
+}
