@@ -12,7 +12,7 @@ public class GameOverScreen : GUIItemsManager
 	/// Static, so the count survives scene reloads within the session. A rating prompt is requested
 	/// on every fifth game-over screen (5, 10, 15...).
 	/// </summary>
-	private static int i=0;
+	private static int mGameOverCount=0;
 //	Display score and check for highest score every time the function is called.
 
 	private void Start() 
@@ -39,8 +39,8 @@ public class GameOverScreen : GUIItemsManager
 		AcheivementManager._instances.AcheivementStatus(ScoreHandler._instance.GetDistancCovered(),0,0);
 		
 		//Card popup
-		i++;
-		if(i%5==0 && i!=0)
+		mGameOverCount++;
+		if(mGameOverCount%5==0 && mGameOverCount!=0)
 		{
 			ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.RateApplication,string.Empty,null);
 		}
