@@ -3,12 +3,12 @@ using UnityEngine;
 //Sends each distance goal once, the first time it is reached.
 public class AcheivementManager : MonoBehaviour 
 {
-	public static AcheivementManager _instances;
+	public static AcheivementManager _instance;
 	float[] mDistanceGoals = { 25, 100, 250, 500, 1000 };
 	
 	void Awake()
 	{
-		_instances = this;
+		_instance = this;
 	}
 	
 	//the two counts are not used by any goal

@@ -36,7 +36,7 @@ public class GameOverScreen : GUIItemsManager
 		}
 		// Achievements are checked against this run's distance only; the other two arguments are
 		// always 0 here.
-		AcheivementManager._instances.AcheivementStatus(ScoreHandler._instance.GetDistancCovered(),0,0);
+		AcheivementManager._instance.AcheivementStatus(ScoreHandler._instance.GetDistancCovered(),0,0);
 		
 		//Card popup
 		mGameOverCount++;

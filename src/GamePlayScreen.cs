@@ -147,7 +147,7 @@ public class GamePlayScreen : GUIItemsManager
 		{ 
 			if(	item.name == "PauseBtn")
 			{
-				 AcheivementManager._instances.AcheivementStatus(ScoreHandler._instance.GetDistancCovered(),0,0);
+				 AcheivementManager._instance.AcheivementStatus(ScoreHandler._instance.GetDistancCovered(),0,0);
 				if(mgameManagerInstance._egameMode == GameMode._eClassic)
 					mgameManagerInstance.OnGamePause();
 				
